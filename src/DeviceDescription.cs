@@ -1133,7 +1133,7 @@ namespace DeviceInterface
 
         public override string ToString()
         {
-            string format = "{0}:CoCo{1}";
+            string format = "{0}:{1}";
 
             return string.Format(
                 format, Manufacturer, mType.ToString()
