@@ -23,11 +23,9 @@ namespace DeviceInterface.Tests
             Directory.Delete(root, true);
         }
 
-        private string Touch(string name, string text = "")
+        private void Touch(string name, string text = "")
         {
-            string path = Path.Combine(root, name);
-            File.WriteAllText(path, text);
-            return path;
+            File.WriteAllText(Path.Combine(root, name), text);
         }
 
         private static string Csa(string header)
