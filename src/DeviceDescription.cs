@@ -109,7 +109,7 @@ namespace DeviceInterface
 
                             count = 4;
 
-                            for (index = 0; index < count; index++)
+                            for (index = 0; index < count; index++, addr++)
                             {
                                 if (getVersionInfo(addr, out major))
                                 {
@@ -171,8 +171,6 @@ namespace DeviceInterface
                                     {
                                         hi.AddItem(item);
                                     }
-
-                                    addr++;
                                 }
                             }
 
@@ -206,7 +204,7 @@ namespace DeviceInterface
 
                             count = 9;
 
-                            for (index = 0; index < count; index++)
+                            for (index = 0; index < count; index++, addr++)
                             {
                                 if (getVersionInfo(addr, out major))
                                 {
@@ -355,8 +353,6 @@ namespace DeviceInterface
                                     {
                                         hi.AddItem(item);
                                     }
-
-                                    addr++;
                                 }
                             }
 
@@ -386,7 +382,7 @@ namespace DeviceInterface
 
                             count = 1;
 
-                            for (index = 0; index < count; index++)
+                            for (index = 0; index < count; index++, addr++)
                             {
                                 if (getVersionInfo(addr, out major))
                                 {
@@ -416,8 +412,6 @@ namespace DeviceInterface
                                     {
                                         hi.AddItem(item);
                                     }
-
-                                    addr++;
                                 }
                             }
 
@@ -441,7 +435,7 @@ namespace DeviceInterface
         )
         {
             //read base info
-            for (int i = 0; i < basicInfoCount; i++)
+            for (int i = 0; i < basicInfoCount; i++, addr++)
             {
                 int value;
 
@@ -494,8 +488,6 @@ namespace DeviceInterface
                         default:
                             break;
                     }
-
-                    addr++;
                 }
                 else
                 {

@@ -86,6 +86,21 @@ namespace DeviceInterface.Tests
         }
 
         [Fact]
+        public void RefusedRegisterStillAdvancesTheAddress()
+        {
+            registers.Remove(3001);
+            registers.Remove(2008);
+            HardwareInformation.Initialize(Read);
+
+            HardwareInformation epcd = HardwareInformation.GetHardwarInformation(BoardType.EPCD);
+            Assert.Equal((uint)9, epcd.SerialNumber);
+            Assert.Equal(1, epcd.Major);
+            Assert.Equal(new[] { "Total Channel Count:4" }, Texts(BoardType.EPCD));
+            Assert.Equal("SDRAM,MICRON,MT48LC2M32B2,32MB", Texts(BoardType.EPC)[1]);
+            Assert.Equal("CI:CoCo80", Texts(BoardType.EPC).Last());
+        }
+
+        [Fact]
         public void SerialNumberSplitsIntoHighAndLowHalves()
         {
             HardwareInformation info = new HardwareInformation();
