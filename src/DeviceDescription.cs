@@ -61,23 +61,23 @@ namespace DeviceInterface
             DelegateGetVersionInfo delGetVersion
         )
         {
-            int index = 0;
+            int addr = 0;
 
             HardwareInformation info = null;
 
             getVersionInfo = delGetVersion;
 
-            foreach (BoardType _type in Enum.GetValues(typeof(BoardType)))
+            foreach (BoardType type in Enum.GetValues(typeof(BoardType)))
             {
-                index = (int)_type;
+                addr = (int)type;
 
                 info = new HardwareInformation();
 
-                ReadBasicHardwareInfo(ref index, info);
+                ReadBasicHardwareInfo(ref addr, info);
 
-                ReadSpecialHardwareInfoByType(_type, ref index, info);
+                ReadSpecialHardwareInfoByType(type, ref addr, info);
 
-                hardwareInfoes[_type] = info;
+                hardwareInfoes[type] = info;
             }
         }
 
@@ -86,7 +86,7 @@ namespace DeviceInterface
         {
             int count = 0;
 
-            int major, index;
+            int value, index;
 
             HardwareInfoItem item;
 
@@ -111,7 +111,7 @@ namespace DeviceInterface
 
                             for (index = 0; index < count; index++, addr++)
                             {
-                                if (getVersionInfo(addr, out major))
+                                if (getVersionInfo(addr, out value))
                                 {
                                     item = null;
 
@@ -129,7 +129,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as CPUInfoItem
-                                            ).MainFrequency = major;
+                                            ).MainFrequency = value;
 
                                             break;
 
@@ -144,7 +144,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SDRAMInfoItem
-                                            ).Size = major * 4 / 1024;
+                                            ).Size = value * 4 / 1024;
 
                                             break;
 
@@ -159,7 +159,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as FLASHInfoItem
-                                            ).Size = major * 4;
+                                            ).Size = value * 4;
 
                                             break;
 
@@ -206,7 +206,7 @@ namespace DeviceInterface
 
                             for (index = 0; index < count; index++, addr++)
                             {
-                                if (getVersionInfo(addr, out major))
+                                if (getVersionInfo(addr, out value))
                                 {
                                     item = null;
 
@@ -225,7 +225,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as ChannelInfoItem
-                                            ).ChannelCount = major;
+                                            ).ChannelCount = value;
 
                                             break;
 
@@ -242,7 +242,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as DSPInfoItem
-                                            ).MainFrequency = major;
+                                            ).MainFrequency = value;
 
                                             break;
 
@@ -257,7 +257,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SDRAMInfoItem
-                                            ).Size = major * 4 / 1024;
+                                            ).Size = value * 4 / 1024;
 
                                             break;
 
@@ -272,7 +272,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SanDiskInfoItem
-                                            ).Size = major;
+                                            ).Size = value;
 
                                             break;
 
@@ -286,7 +286,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SamplingRateInfoItem
-                                            ).SamplingInfo = major;
+                                            ).SamplingInfo = value;
 
                                             break;
 
@@ -300,7 +300,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SamplingRateInfoItem
-                                            ).SamplingInfo = major;
+                                            ).SamplingInfo = value;
 
                                             break;
 
@@ -314,7 +314,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SamplingRateInfoItem
-                                            ).SamplingInfo = major;
+                                            ).SamplingInfo = value;
 
                                             break;
 
@@ -328,7 +328,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as SamplingRateInfoItem
-                                            ).SamplingInfo = major;
+                                            ).SamplingInfo = value;
 
                                             break;
 
@@ -341,7 +341,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as CoCoTypeInfoItem
-                                            ).mType = (CoCoTypeEnum)major;
+                                            ).mType = (CoCoTypeEnum)value;
 
                                             break;
 
@@ -384,7 +384,7 @@ namespace DeviceInterface
 
                             for (index = 0; index < count; index++, addr++)
                             {
-                                if (getVersionInfo(addr, out major))
+                                if (getVersionInfo(addr, out value))
                                 {
                                     item = null;
 
@@ -400,7 +400,7 @@ namespace DeviceInterface
 
                                             (
                                                 item as ChannelInfoItem
-                                            ).ChannelCount = major;
+                                            ).ChannelCount = value;
 
                                             break;
 
@@ -625,7 +625,7 @@ namespace DeviceInterface
             get
             {
                 return (
-                    ((uint)serialHigh << 16) + (uint)serialLow
+                    (serialHigh << 16) + serialLow
                 );
             }
 
@@ -650,9 +650,9 @@ namespace DeviceInterface
             uint serialNumber, BoardType boardType
         )
         {
-            serialHigh = (ushort)((serialNumber & UInt32.MaxValue) >> 16);
+            serialHigh = serialNumber >> 16;
 
-            serialLow = (ushort)(serialNumber & ushort.MaxValue);
+            serialLow = serialNumber & ushort.MaxValue;
 
             this.boardType = boardType;
 
