@@ -82,29 +82,29 @@ namespace DeviceInterface
                 string[] dataFiles = Directory.GetFiles(MainDirectory, ext);
                 foreach (string dataFile in dataFiles)
                 {
-                    string path = string.Empty;
+                    string groupInfo = string.Empty;
 
                     // 查看当前字典中是否存在该数据文件
                     if (!this.csaGroupInforDictionary.ContainsKey(dataFile))
                     {
                         // 目标文件信息
-                        path = this.GetCSAGroupInfo(dataFile);
+                        groupInfo = this.GetCSAGroupInfo(dataFile);
 
                         // 如果文件被解析的结果不为空，则加入字典
 
-                        if (!string.IsNullOrEmpty(path))
+                        if (!string.IsNullOrEmpty(groupInfo))
                         {
-                            this.csaGroupInforDictionary.Add(dataFile, path);
+                            this.csaGroupInforDictionary.Add(dataFile, groupInfo);
                         }
 
                     }
                     else
                     {
-                        path = this.csaGroupInforDictionary[dataFile];
+                        groupInfo = this.csaGroupInforDictionary[dataFile];
                     }
 
                     // 判断当检查群组结果不为空时，才加到前台列表中
-                    if (!string.IsNullOrEmpty(path))
+                    if (!string.IsNullOrEmpty(groupInfo))
                     {
                         FileInfo fileInfo = new FileInfo(dataFile);
 
@@ -113,7 +113,7 @@ namespace DeviceInterface
                         info.Name = fileInfo.FullName;
                         info.Size = fileInfo.Length;
                         info.DeviceFileStatus = DeviceFileStatus.Unknown;
-                        info.CSAGroupInformation = path;
+                        info.CSAGroupInformation = groupInfo;
 
                         infos.Add(info);
                     }
