@@ -65,7 +65,7 @@ namespace DeviceInterface
             DEVICE_EMIF_ERROR = 0x30;
             DEVICE_I2C_ERROR = 0x10;
             DEVICE_PLL_ERROR = 0x20;
-            DEVICE_UHPI_ERROR = 80;
+            DEVICE_UHPI_ERROR = 0x50;
             FFT_COMPUTE_ERROR = 0x80;
             FFT_CONTROL_ERROR = 0x70;
             FFT_INITIALIZE_ERROR = 0x60;
@@ -76,7 +76,7 @@ namespace DeviceInterface
             PRD_DSP2HOSTMSG_INIT_DONE = 0x500;
             PRD_DSP2HOSTMSG_INIT_ERROR = 0x501;
             PREPROCESS_COMPUTE_ERROR = 0xb0;
-            PREPROCESS_CONTROL_ERROR = 160;
+            PREPROCESS_CONTROL_ERROR = 0xa0;
             PREPROCESS_INITIALIZE_ERROR = 0x90;
             SWI_PREPROCESS_INIT_ERROR = 0x601;
             TSK_CSP_INIT_DONE = 0x200;
